@@ -1,0 +1,44 @@
+namespace Solver
+{
+    /// <summary>
+    /// A scientist team whose per-stage failure probabilities are held in the base Use array;
+    /// PropFail exposes that same array.
+    /// </summary>
+    internal class SciTeam : SourceUse
+    {
+        public double[] PropFail
+        {
+            get
+            {
+                return this.Use;
+            }
+        }
+
+        public int TeamNum
+        {
+            get
+            {
+                return this.UseNum;
+            }
+        }
+
+        public SciTeam(int scientistNum, double[] propFail)
+            : base(scientistNum, propFail)
+        {
+        }
+
+        public override string ToString()
+        {
+            string str;
+            int i;
+            // The team number is shown one-based, so UseNum 0 prints as "Tym: 1 |".
+            string str1 = string.Concat("Tym: ", (this.UseNum + 1).ToString(), " |");
+            for (i = 0; i < base.Use.Length; i++)
+            {
+                str = this.Use[i].ToString();
+                str1 = string.Concat(str1, " ", str);
+            }
+            return str1;
+        }
+    }
+}
