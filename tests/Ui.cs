@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Tests
 {
     /// <summary>
-    /// Drives the program as a user does: menu items of the main window, and the controls of the
-    /// task window that an item opens.
+    /// Drives the program as a user does: a task item of the main window opens the task window,
+    /// and the steps type into its controls ("textBox1=4") and click its buttons ("button1").
     /// </summary>
     static class Ui
     {
@@ -30,24 +30,45 @@ namespace Tests
             }
         }
 
-        public static void Type(Form form, string name, string text)
+        public static void Run(Form form, string[] steps)
         {
-            form.Controls.Find(name, true)[0].Text = text;
-        }
-
-        public static void Click(Form form, string name)
-        {
-            ((Button)form.Controls.Find(name, true)[0]).PerformClick();
-        }
-
-        public static string Text(Form form, string name)
-        {
-            return form.Controls.Find(name, true)[0].Text;
+            foreach (string step in steps)
+            {
+                string[] parts = step.Split(new[] { '=' }, 2);
+                Control control = form.Controls.Find(parts[0], true)[0];
+                if (parts.Length == 2)
+                    control.Text = parts[1];
+                else if (control is Button)
+                    ((Button)control).PerformClick();
+                else
+                    ((RadioButton)control).Checked = true;
+            }
         }
 
         /// <summary>
-        /// The grid's rows as text, one cell after another separated by spaces.
+        /// The text the calculator form shows in resultBox after the steps.
         /// </summary>
+        public static string Result(string item, string resultBox, params string[] steps)
+        {
+            using (Form form = Open(item, false))
+            {
+                Run(form, steps);
+                return form.Controls.Find(resultBox, true)[0].Text;
+            }
+        }
+
+        /// <summary>
+        /// The rows of the table form's grid after the steps, the cells of a row separated by spaces.
+        /// </summary>
+        public static string[] Table(string item, params string[] steps)
+        {
+            using (Form form = Open(item, true))
+            {
+                Run(form, steps);
+                return Grid(form);
+            }
+        }
+
         public static string[] Grid(Form form)
         {
             var grid = (DataGridView)form.Controls.Find("dataGridView1", true)[0];
