@@ -119,13 +119,12 @@ namespace Solver
 
         private int retRandomVar()
         {
-            // Win probability as a share of 10000; draws 0..10000 inclusive, so the match is off
-            // by one draw in 10001.
+            // Win probability as a share of 10000: pWin of the draws 0..9999 win.
             int pWin = (int)(this.probWin * 10000);
 
             Random rand = new Random();
-            int retRand = rand.Next(0, 10001);
-            if (retRand <= pWin)
+            int retRand = rand.Next(0, 10000);
+            if (retRand < pWin)
             {
                 return 1;
             }
