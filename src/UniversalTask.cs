@@ -34,6 +34,8 @@ namespace Solver
 
         private string limFormula;
 
+        private int varCount;
+
         public UniversalTask(double[,] doubleVal, int[,] intVal, int[] decision, int height, string[] varTag, int[] varValue, string[] formula, bool max, bool add)
         {
             this.doubleVal = doubleVal;
@@ -42,13 +44,14 @@ namespace Solver
             this.height = height;
             additive = add;
             maximalize = max;
-            // varTag and varValue must be at least as long as varValue; these lists are
-            // overwritten on every variable lookup anyway.
+            // varTag and varValue must be at least as long as varValue; the user's variables stay at
+            // the head of these lists, and every variable lookup rebuilds only the entries after them.
             for (int i = 0; i <= varValue.Length - 1; i++)
             {
                 this.arrayVariable.Add(varTag[i]);
                 this.arrayValue.Add(varValue[i]);
             }
+            this.varCount = varValue.Length;
             // formula holds four entries in fixed order: cost, second cost, transition,
             // limitation.
             this.funFormula = formula[0];
@@ -307,9 +310,10 @@ namespace Solver
 
         private double retVariableValue(string variable, int j, int x, int i, int[] xy, int p, double f)
         {
-            // Rebuilt on every call so j, x, i, f and p always reflect the current arguments.
-            this.arrayVariable.Clear();
-            this.arrayValue.Clear();
+            // Rebuilt after the user's variables on every call so j, x, i, f and p always reflect
+            // the current arguments.
+            this.arrayVariable.RemoveRange(this.varCount, this.arrayVariable.Count - this.varCount);
+            this.arrayValue.RemoveRange(this.varCount, this.arrayValue.Count - this.varCount);
             this.arrayVariable.Add("j");
             this.arrayValue.Add(j);
             this.arrayVariable.Add("x");
