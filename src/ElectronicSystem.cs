@@ -52,14 +52,15 @@ namespace Solver
             {
                 return this.MaxMin();
             }
-            // Values above 1 are not probabilities and are treated as neutral factor 1, so a
-            // forbidden sentinel or overflowed product does not distort the result.
-            if (this.RetPrice(j, x, i) * (x + 1) > 1 && prev[0] > 1)
+            // A stage of x + 1 parallel copies fails only when all of them fail. Values above 1 are
+            // not probabilities and are treated as neutral factor 1, so a forbidden sentinel does
+            // not distort the result.
+            if (1 - Math.Pow(1 - this.RetPrice(j, x, i), x + 1) > 1 && prev[0] > 1)
             {
                 return 1;
             }
             double xPriceProd;
-            if ((xPriceProd = this.RetPrice(j, x, i) * (x + 1)) > 1)
+            if ((xPriceProd = 1 - Math.Pow(1 - this.RetPrice(j, x, i), x + 1)) > 1)
             {
                 return 1 * prev[0];
             }

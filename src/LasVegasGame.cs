@@ -20,6 +20,8 @@ namespace Solver
 
         private int maxChips;
 
+        private Random rand = new Random();
+
         public LasVegasGame(double probWin, int startChips, int endChips, int numOfBets)
         {
             this.probWin = probWin;
@@ -122,8 +124,7 @@ namespace Solver
             // Win probability as a share of 10000: pWin of the draws 0..9999 win.
             int pWin = (int)(this.probWin * 10000);
 
-            Random rand = new Random();
-            int retRand = rand.Next(0, 10000);
+            int retRand = this.rand.Next(0, 10000);
             if (retRand < pWin)
             {
                 return 1;

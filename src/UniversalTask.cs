@@ -1,6 +1,7 @@
 using Microsoft.JScript;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Solver
 {
@@ -210,7 +211,7 @@ namespace Solver
                             double x_1;
                             if ((x_1 = this.retVariableValue(numVariable, j, x, i, null, p, f)) != double.MinValue)
                             {
-                                numEvaluateVar = numEvaluateVar + x_1;
+                                numEvaluateVar = numEvaluateVar + x_1.ToString(CultureInfo.InvariantCulture);
                             }
                             numVariable = "";
                         }
@@ -273,7 +274,7 @@ namespace Solver
                         double x_3;
                         if ((x_3 = this.retVariableValue(numTag, j, x, i, numEvaluate1, p, f)) != double.MinValue)
                         {
-                            numEvaluateVar = numEvaluateVar + x_3;
+                            numEvaluateVar = numEvaluateVar + x_3.ToString(CultureInfo.InvariantCulture);
                         }
                         numEvaluate.Clear();
                         numVariable = "";
@@ -289,7 +290,7 @@ namespace Solver
                         // character after it.
                         if ((x_4 = this.retVariableValue(numVariable, j, x, i, null, p, f)) != double.MinValue)
                         {
-                            numEvaluateVar = numEvaluateVar + x_4;
+                            numEvaluateVar = numEvaluateVar + x_4.ToString(CultureInfo.InvariantCulture);
                             numEvaluateVar = numEvaluateVar + numFormula[a];
                         }
                     }

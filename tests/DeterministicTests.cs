@@ -80,8 +80,8 @@ namespace Tests
         {
             string[] input = { "textBox1=0.9", "textBox2=2", "button1", "textBox1=0.8", "textBox2=3", "button1",
                 "textBox1=0.7", "textBox2=1", "button1", "textBox3=5", "button2" };
-            Assert.Equal("Optimum: 0.9\r\nRozhodnutí: 0 1 1\r\nStavy: 5 5 2 1", Ui.Result("optimalizaceSpolehlivostiZařízeníToolStripMenuItem", "textBox4", input));
-            Assert.Contains("fi 0.504 0.72 0.72 0.8 0.9 0.9", Ui.Table("optimalizaceSpolehlivostiZařízeníToolStripMenuItem", input));
+            Assert.Equal("Optimum: 0.840672\r\nRozhodnutí: 0 1 2\r\nStavy: 5 5 2 0", Ui.Result("optimalizaceSpolehlivostiZařízeníToolStripMenuItem", "textBox4", input));
+            Assert.Contains("fi 0.504 0.6552 0.70056 0.72072 0.78624 0.840672", Ui.Table("optimalizaceSpolehlivostiZařízeníToolStripMenuItem", input));
         }
 
         [Fact]

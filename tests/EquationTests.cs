@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -59,6 +61,25 @@ namespace Tests
             Solver.Solver solver = Solve(new[] { 0, 1 }, new double[,] { { 0.5, 0.2 }, { 0.4, 0.1 } }, "c[j,x]*f", "x<=p", false, false, 1);
             Assert.Equal(0.05, solver.FiOptimal[1], 10);
             Assert.Equal(new[] { 0, 1 }, new[] { solver.XOptimal[1, 0], solver.XOptimal[1, 1] });
+        }
+
+        /// <summary>
+        /// Under a culture that writes 0,5 the evaluator must still read c = 0.5 and f = 0.5 as
+        /// numbers, not as a comma operator.
+        /// </summary>
+        [Fact]
+        public void FractionsReachTheEvaluatorUnderACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
+            try
+            {
+                Assert.Equal(1, Solve(new[] { 0, 1 }, new double[,] { { 0, 0.5 }, { 0, 0.5 } }, "c[j,x]+f", "x<=p", true, true, 2).FiOptimal[2], 10);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         private static Solver.Solver Solve(int[] decision, double[,] c, string f, string limitation, bool max, bool additive, int lenght)
