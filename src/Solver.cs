@@ -12,7 +12,7 @@ namespace Solver
         internal double[] fiOpt;
         internal int[,] xOpt;
         internal int[,] pOpt;
-        internal int lenght;
+        internal int length;
         internal int height;
 
         public double[] FiOptimal
@@ -30,18 +30,18 @@ namespace Solver
             get { return xOpt; }
         }
 
-        public Solver(BasicTask task, int lenght, int height)
+        public Solver(BasicTask task, int length, int height)
         {
             this.task = task;
-            // fi and x hold one row per resource level 0..lenght and one column per stage, so
+            // fi and x hold one row per resource level 0..length and one column per stage, so
             // index [i, j] is level i at stage j.
-            fi = new double[lenght + 1, height];
-            x = new int[lenght + 1, height];
-            fiOpt = new double[lenght + 1];
-            xOpt = new int[lenght + 1, height];
+            fi = new double[length + 1, height];
+            x = new int[length + 1, height];
+            fiOpt = new double[length + 1];
+            xOpt = new int[length + 1, height];
             // pOpt has one extra column because the state after the last stage is also recorded.
-            pOpt = new int[lenght + 1, height + 1];
-            this.lenght = lenght;
+            pOpt = new int[length + 1, height + 1];
+            this.length = length;
             this.height = height;
         }
 
@@ -53,7 +53,7 @@ namespace Solver
             // xFirstPosition walk depends on fi and x being complete before it reads them.
             if (task.ColumnDrive())
             {
-                for (int i = 0; i <= lenght; i++)
+                for (int i = 0; i <= length; i++)
                 {
                     for (int j = 0; j <= height - 1; j++)
                     {
@@ -130,7 +130,7 @@ namespace Solver
             {
                 for (int n = 0; n <= height - 1; n++)
                 {
-                    for (int o = 0; o <= lenght; o++)
+                    for (int o = 0; o <= length; o++)
                     {
                         double[][] sum = new double[task.RetNumOfDecision(task.JPosition(n))][];
                         double dec = task.MaxMin();
@@ -162,7 +162,7 @@ namespace Solver
                         }
                     }
                 }
-                for (int r = 0; r <= lenght; r++)
+                for (int r = 0; r <= length; r++)
                 {
                     fiOpt[r] = fi[r, task.fiOptimalPosition(r)];
                     for (int m = 0; m <= height - 1; m++)
@@ -194,9 +194,9 @@ namespace Solver
         {
             // Lists the optimal decisions for the highest resource level only, separated by
             // spaces.
-            string print = xOpt[lenght, 0].ToString();
+            string print = xOpt[length, 0].ToString();
             for (int i = 1; i <= height - 1; i++)
-                print += " " + xOpt[lenght, i].ToString();
+                print += " " + xOpt[length, i].ToString();
             return print;
         }
     }

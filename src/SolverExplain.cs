@@ -21,8 +21,8 @@ namespace Solver
             get { return tableHeight; }
         }
 
-        public SolverExplain(BasicTask task, int lenght, int height)
-            : base(task, lenght, height)
+        public SolverExplain(BasicTask task, int length, int height)
+            : base(task, length, height)
         {
             // Each stage takes one row per decision plus three rows for fi, x and a blank row.
             // Then come 2 rows for the optimum and its blank, height rows for x, and height+1 rows
@@ -37,8 +37,8 @@ namespace Solver
             for (int j = 0; j < tableHeight; j++)
             {
                 // Column 0 holds row labels and column i+1 holds level i, so each row needs
-                // lenght+2 cells.
-                table[j] = new string[lenght + 2];
+                // length+2 cells.
+                table[j] = new string[length + 2];
             }
         }
 
@@ -58,7 +58,7 @@ namespace Solver
 
             if (task.ColumnDrive())
             {
-                for (i = 0; i <= lenght; i++)
+                for (i = 0; i <= length; i++)
                 {
                     // In column-drive mode the row cursor restarts at 0 for every level, because
                     // each level fills its own column from the top.
@@ -181,7 +181,7 @@ namespace Solver
                 indexA = 0;
                 for (j = 0; j <= height - 1; j++)
                 {
-                    for (i = 0; i <= lenght; i++)
+                    for (i = 0; i <= length; i++)
                     {
                         sum = new double[task.RetNumOfDecision(task.JPosition(j))][];
                         dec = task.MaxMin();
@@ -249,7 +249,7 @@ namespace Solver
                 stepAmax = indexA;
                 // k is reused here as the level index, because the decision loop that used it is
                 // already finished.
-                for (k = 0; k <= lenght; k++)
+                for (k = 0; k <= length; k++)
                 {
                     indexA = stepAmax;
                     fiOpt[k] = fi[k, task.fiOptimalPosition(k)];

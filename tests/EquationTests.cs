@@ -82,12 +82,12 @@ namespace Tests
             }
         }
 
-        private static Solver.Solver Solve(int[] decision, double[,] c, string f, string limitation, bool max, bool additive, int lenght)
+        private static Solver.Solver Solve(int[] decision, double[,] c, string f, string limitation, bool max, bool additive, int length)
         {
             int height = c.GetLength(0);
             var task = new Solver.UniversalTask(c, new int[height, decision.Length], decision, height, new string[0], new int[0],
                 new[] { f, "", "p-x", limitation }, max, additive);
-            var solver = new Solver.Solver(task, lenght, height);
+            var solver = new Solver.Solver(task, length, height);
             solver.Solve();
             return solver;
         }

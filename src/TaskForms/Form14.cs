@@ -46,7 +46,7 @@ namespace Solver.TaskForms
             try
             {
                 int height = int.Parse(textBox1.Text);
-                int lenght = int.Parse(textBox2.Text);
+                int length = int.Parse(textBox2.Text);
                 int[] decision = FormTools.Row(textBox3.Text, int.Parse);
                 string[] varTag = FormTools.Words(textBox4.Text);
                 int[] varValue = Array.ConvertAll(FormTools.Words(textBox5.Text), int.Parse);
@@ -57,7 +57,7 @@ namespace Solver.TaskForms
                 // The second cost formula is never read.
                 string[] formula = new string[] { textBox8.Text, "", textBox9.Text, textBox10.Text };
                 UniversalTask task = new UniversalTask(c, a, decision, height, varTag, varValue, formula, radioButton1.Checked, radioButton3.Checked);
-                FormTools.Table(dataGridView1, new SolverExplain(task, lenght, height));
+                FormTools.Table(dataGridView1, new SolverExplain(task, length, height));
             }
             catch
             {

@@ -44,9 +44,9 @@ namespace Solver.TaskForms
         /// Solves the task and shows the optimum of the level start; the table form shows the
         /// whole table instead.
         /// </summary>
-        protected virtual void SolveTask(BasicTask task, int lenght, int height, int start)
+        protected virtual void SolveTask(BasicTask task, int length, int height, int start)
         {
-            textBox4.Text = FormTools.Result(new Solver(task, lenght, height), start);
+            textBox4.Text = FormTools.Result(new Solver(task, length, height), start);
         }
 
         private void InitializeComponent()

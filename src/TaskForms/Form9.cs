@@ -11,9 +11,9 @@ namespace Solver.TaskForms
             InitializeComponent();
         }
 
-        protected override void SolveTask(BasicTask task, int lenght, int height, int start)
+        protected override void SolveTask(BasicTask task, int length, int height, int start)
         {
-            FormTools.Table(dataGridView1, new SolverExplain(task, lenght, height));
+            FormTools.Table(dataGridView1, new SolverExplain(task, length, height));
         }
 
         private void InitializeComponent()

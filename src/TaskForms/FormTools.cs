@@ -79,8 +79,8 @@ namespace Solver.TaskForms
         {
             solver.Solve();
             grid.Rows.Clear();
-            grid.ColumnCount = solver.lenght + 2;
-            for (int i = 0; i <= solver.lenght; i++)
+            grid.ColumnCount = solver.length + 2;
+            for (int i = 0; i <= solver.length; i++)
                 grid.Columns[i + 1].HeaderText = i.ToString();
             for (int j = 0; j < solver.TableHeight; j++)
                 grid.Rows.Add(solver.Table[j]);
