@@ -20,7 +20,7 @@ namespace Solver
             get { return fiOpt; }
         }
 
-        public int[,] POtp
+        public int[,] POptimal
         {
             get { return pOpt; }
         }

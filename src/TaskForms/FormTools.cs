@@ -67,7 +67,7 @@ namespace Solver.TaskForms
             for (int m = 0; m < solver.height; m++)
                 decisions += " " + solver.XOptimal[start, m];
             for (int m = 0; m <= solver.height; m++)
-                states += " " + solver.POtp[start, m];
+                states += " " + solver.POptimal[start, m];
             return "Optimum: " + solver.FiOptimal[start] + "\r\nRozhodnutí:" + decisions + "\r\nStavy:" + states;
         }
 
