@@ -128,60 +128,60 @@ namespace Solver
             }
             else
             {
-                for (int n = 0; n <= height - 1; n++)
+                for (int j = 0; j <= height - 1; j++)
                 {
-                    for (int o = 0; o <= length; o++)
+                    for (int i = 0; i <= length; i++)
                     {
-                        double[][] sum = new double[task.RetNumOfDecision(task.JPosition(n))][];
+                        double[][] sum = new double[task.RetNumOfDecision(task.JPosition(j))][];
                         double dec = task.MaxMin();
                         {
-                            for (int p = 0; p <= task.RetNumOfDecision(task.JPosition(n)) - 1; p++)
+                            for (int k = 0; k <= task.RetNumOfDecision(task.JPosition(j)) - 1; k++)
                             {
-                                sum[p] = new double[task.RetNumOfRandomVar(task.JPosition(n), p)];
-                                for (int q = 0; q <= task.RetNumOfRandomVar(task.JPosition(n), p) - 1; q++)
+                                sum[k] = new double[task.RetNumOfRandomVar(task.JPosition(j), k)];
+                                for (int l = 0; l <= task.RetNumOfRandomVar(task.JPosition(j), k) - 1; l++)
                                 {
                                     int posx;
                                     int posy;
-                                    if ((posx = task.PrevFiPosition(n, p, o, q, "x")) < 0 || (posy = task.PrevFiPosition(n, p, o, q, "y")) < 0)
+                                    if ((posx = task.PrevFiPosition(j, k, i, l, "x")) < 0 || (posy = task.PrevFiPosition(j, k, i, l, "y")) < 0)
                                     {
-                                        sum[p][q] = task.Function(n, p, o);
+                                        sum[k][l] = task.Function(j, k, i);
                                     }
                                     else
                                     {
-                                        sum[p][q] = fi[posx, posy];
+                                        sum[k][l] = fi[posx, posy];
                                     }
                                 }
                                 double value;
-                                if (task.MaxMin(task.JPosition(n), p, o, sum[p], dec, out value))
+                                if (task.MaxMin(task.JPosition(j), k, i, sum[k], dec, out value))
                                 {
-                                    fi[o, n] = value;
+                                    fi[i, j] = value;
                                     dec = value;
-                                    x[o, task.JPosition(n)] = task.RetDecision(n, p);
+                                    x[i, task.JPosition(j)] = task.RetDecision(j, k);
                                 }
                             }
                         }
                     }
                 }
-                for (int r = 0; r <= length; r++)
+                for (int i = 0; i <= length; i++)
                 {
-                    fiOpt[r] = fi[r, task.fiOptimalPosition(r)];
+                    fiOpt[i] = fi[i, task.fiOptimalPosition(i)];
                     for (int m = 0; m <= height - 1; m++)
                     {
                         int retY;
                         if (m == 0)
                         {
-                            index = task.xFirstPosition(r, m, out retY);
-                            xOpt[r, m] = x[retY, index];
-                            pOpt[r, m] = r;
+                            index = task.xFirstPosition(i, m, out retY);
+                            xOpt[i, m] = x[retY, index];
+                            pOpt[i, m] = i;
                         }
                         else
                         {
-                            pOpt[r, m] = task.Transform(m - 1, xOpt[r, m - 1], pOpt[r, m - 1], r, out retY);
-                            xOpt[r, m] = x[pOpt[r, m], retY];
+                            pOpt[i, m] = task.Transform(m - 1, xOpt[i, m - 1], pOpt[i, m - 1], i, out retY);
+                            xOpt[i, m] = x[pOpt[i, m], retY];
                         }
                         if (m == height - 1)
                         {
-                            pOpt[r, m + 1] = task.Transform(m, xOpt[r, m], pOpt[r, m], r, out retY);
+                            pOpt[i, m + 1] = task.Transform(m, xOpt[i, m], pOpt[i, m], i, out retY);
                         }
                     }
                 }
