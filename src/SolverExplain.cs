@@ -48,11 +48,11 @@ namespace Solver
         /// </summary>
         public void Solve()
         {
-            int indexA, stepA;
+            int row, l;
             double[][] sum;
             double dec, val;
 
-            int k, i, posX, posY, col, index, posYmax, funcMax, stepAmax;
+            int k, i, posX, posY, index, optimumRow;
 
             int j;
 
@@ -62,7 +62,7 @@ namespace Solver
                 {
                     // In column-drive mode the row cursor restarts at 0 for every level, because
                     // each level fills its own column from the top.
-                    indexA = 0;
+                    row = 0;
                     for (j = 0; j <= height - 1; j++)
                     {
                         sum = new double[task.RetNumOfDecision(task.JPosition(j))][];
@@ -70,15 +70,15 @@ namespace Solver
                         for (k = 0; k <= task.RetNumOfDecision(task.JPosition(j)) - 1; k++)
                         {
                             sum[k] = new double[task.RetNumOfRandomVar(task.JPosition(j), k)];
-                            for (stepA = 0; stepA <= task.RetNumOfRandomVar(task.JPosition(j), k) - 1; stepA++)
+                            for (l = 0; l <= task.RetNumOfRandomVar(task.JPosition(j), k) - 1; l++)
                             {
-                                if ((posX = task.PrevFiPosition(j, k, i, stepA, "x")) < 0 || (posY = task.PrevFiPosition(j, k, i, stepA, "y")) < 0)
+                                if ((posX = task.PrevFiPosition(j, k, i, l, "x")) < 0 || (posY = task.PrevFiPosition(j, k, i, l, "y")) < 0)
                                 {
-                                    sum[k][stepA] = task.Function(j, k, i);
+                                    sum[k][l] = task.Function(j, k, i);
                                 }
                                 else
                                 {
-                                    sum[k][stepA] = fi[posX, posY];
+                                    sum[k][l] = fi[posX, posY];
                                 }
                             }
                             if (task.MaxMin(task.JPosition(j), k, i, sum[k], dec, out val))
@@ -91,59 +91,59 @@ namespace Solver
                             // other levels reuse them.
                             if (i == 0)
                             {
-                                table[indexA][0] = k.ToString();
+                                table[row][0] = k.ToString();
                             }
                             // For the first decision the cell shows the running best after
                             // comparison. Later decisions show the task's own value for that
                             // decision.
                             if (k == 0)
                             {
-                                table[indexA][i + 1] = dec.ToString();
+                                table[row][i + 1] = dec.ToString();
                             }
                             else
                             {
-                                table[indexA][i + 1] = task.Function(task.JPosition(j), k, i, sum[k]).ToString();
+                                table[row][i + 1] = task.Function(task.JPosition(j), k, i, sum[k]).ToString();
                                 // Values equal to Int32.MinValue or Int32.MaxValue are shown as -∞
                                 // or ∞ instead of as raw numbers.
                                 if (task.Function(task.JPosition(j), k, i, sum[k]) == Int32.MinValue)
                                 {
-                                    table[indexA][i + 1] = "-" + '∞';
+                                    table[row][i + 1] = "-" + '∞';
                                 }
                                 if (task.Function(task.JPosition(j), k, i, sum[k]) == Int32.MaxValue)
                                 {
-                                    table[indexA][i + 1] = '∞'.ToString();
+                                    table[row][i + 1] = '∞'.ToString();
                                 }
                             }
-                            indexA++;
+                            row++;
                         }
                         if (i == 0)
                         {
-                            table[indexA][0] = "fi" + (j + 1);
-                            table[indexA + 1][0] = "x" + (task.JPosition(j) + 1);
-                            table[indexA + 2][0] = "";
+                            table[row][0] = "fi" + (j + 1);
+                            table[row + 1][0] = "x" + (task.JPosition(j) + 1);
+                            table[row + 2][0] = "";
                         }
-                        table[indexA][i + 1] = fi[i, j].ToString();
-                        table[indexA + 1][i + 1] = x[i, task.JPosition(j)].ToString();
-                        table[indexA + 2][i + 1] = "";
-                        indexA += 3;
+                        table[row][i + 1] = fi[i, j].ToString();
+                        table[row + 1][i + 1] = x[i, task.JPosition(j)].ToString();
+                        table[row + 2][i + 1] = "";
+                        row += 3;
                     }
                     fiOpt[i] = fi[i, task.fiOptimalPosition(i)];
                     if (i == 0)
                     {
-                        table[indexA][0] = "fi";
-                        table[indexA + 1][0] = "";
+                        table[row][0] = "fi";
+                        table[row + 1][0] = "";
                     }
-                    table[indexA][i + 1] = fiOpt[i].ToString();
-                    table[indexA + 1][i + 1] = "";
-                    indexA += 2;
-                    // The x rows start at indexA, and each p row sits height+1 rows further down.
+                    table[row][i + 1] = fiOpt[i].ToString();
+                    table[row + 1][i + 1] = "";
+                    row += 2;
+                    // The x rows start here, and each p row sits height+1 rows further down.
                     // This leaves room for the x rows plus one blank row between the two blocks.
                     for (index = 0; index <= height - 1; index++)
                     {
                         if (index == 0)
                         {
-                            posYmax = task.xFirstPosition(i, index, out posX);
-                            xOpt[i, index] = x[posX, posYmax];
+                            posY = task.xFirstPosition(i, index, out posX);
+                            xOpt[i, index] = x[posX, posY];
                             pOpt[i, index] = i;
                         }
                         else
@@ -157,20 +157,20 @@ namespace Solver
                         }
                         if (i == 0)
                         {
-                            table[indexA][0] = "x" + (index + 1);
+                            table[row][0] = "x" + (index + 1);
                             // Only height p labels are written, so the final-state entry stored in
                             // pOpt[i, height] never appears in the table.
-                            table[indexA + height + 1][0] = "p" + (index + 1);
+                            table[row + height + 1][0] = "p" + (index + 1);
                         }
-                        table[indexA][i + 1] = xOpt[i, index].ToString();
-                        table[indexA + height + 1][i + 1] = pOpt[i, index].ToString();
-                        indexA++;
+                        table[row][i + 1] = xOpt[i, index].ToString();
+                        table[row + height + 1][i + 1] = pOpt[i, index].ToString();
+                        row++;
                     }
                     if (i == 0)
                     {
-                        table[indexA][0] = "";
+                        table[row][0] = "";
                     }
-                    table[indexA][i + 1] = "";
+                    table[row][i + 1] = "";
                 }
             }
             else
@@ -178,7 +178,7 @@ namespace Solver
                 // In stage-first mode the cursor has to return to the same block of rows for every
                 // level of a stage. It is only advanced past that block once the stage is
                 // complete.
-                indexA = 0;
+                row = 0;
                 for (j = 0; j <= height - 1; j++)
                 {
                     for (i = 0; i <= length; i++)
@@ -188,15 +188,15 @@ namespace Solver
                         for (k = 0; k <= task.RetNumOfDecision(task.JPosition(j)) - 1; k++)
                         {
                             sum[k] = new double[task.RetNumOfRandomVar(task.JPosition(j), k)];
-                            for (stepA = 0; stepA <= task.RetNumOfRandomVar(task.JPosition(j), k) - 1; stepA++)
+                            for (l = 0; l <= task.RetNumOfRandomVar(task.JPosition(j), k) - 1; l++)
                             {
-                                if ((posX = task.PrevFiPosition(j, k, i, stepA, "x")) < 0 || (posY = task.PrevFiPosition(j, k, i, stepA, "y")) < 0)
+                                if ((posX = task.PrevFiPosition(j, k, i, l, "x")) < 0 || (posY = task.PrevFiPosition(j, k, i, l, "y")) < 0)
                                 {
-                                    sum[k][stepA] = task.Function(j, k, i);
+                                    sum[k][l] = task.Function(j, k, i);
                                 }
                                 else
                                 {
-                                    sum[k][stepA] = fi[posX, posY];
+                                    sum[k][l] = fi[posX, posY];
                                 }
                             }
                             if (task.MaxMin(task.JPosition(j), k, i, sum[k], dec, out val))
@@ -207,93 +207,89 @@ namespace Solver
                             }
                             if (i == 0)
                             {
-                                table[indexA][0] = k.ToString();
+                                table[row][0] = k.ToString();
                             }
                             if (k == 0)
                             {
-                                table[indexA][i + 1] = dec.ToString();
+                                table[row][i + 1] = dec.ToString();
                             }
                             else
                             {
-                                table[indexA][i + 1] = task.Function(task.JPosition(j), k, i, sum[k]).ToString();
+                                table[row][i + 1] = task.Function(task.JPosition(j), k, i, sum[k]).ToString();
                                 if (task.Function(task.JPosition(j), k, i, sum[k]) == Int32.MinValue)
                                 {
-                                    table[indexA][i + 1] = "-" + '∞';
+                                    table[row][i + 1] = "-" + '∞';
                                 }
                                 if (task.Function(task.JPosition(j), k, i, sum[k]) == Int32.MaxValue)
                                 {
-                                    table[indexA][i + 1] = '∞'.ToString();
+                                    table[row][i + 1] = '∞'.ToString();
                                 }
                             }
-                            indexA++;
+                            row++;
                         }
                         if (i == 0)
                         {
-                            table[indexA][0] = "fi" + (j + 1);
-                            table[indexA + 1][0] = "x" + (task.JPosition(j) + 1);
-                            table[indexA + 2][0] = "";
+                            table[row][0] = "fi" + (j + 1);
+                            table[row + 1][0] = "x" + (task.JPosition(j) + 1);
+                            table[row + 2][0] = "";
                         }
-                        table[indexA][i + 1] = fi[i, j].ToString();
-                        table[indexA + 1][i + 1] = x[i, task.JPosition(j)].ToString();
-                        table[indexA + 2][i + 1] = "";
+                        table[row][i + 1] = fi[i, j].ToString();
+                        table[row + 1][i + 1] = x[i, task.JPosition(j)].ToString();
+                        table[row + 2][i + 1] = "";
                         // This undoes the per-decision increments so the next level writes into
                         // the same decision rows. The fi, x and blank rows stay just below them.
-                        indexA -= task.RetNumOfDecision(task.JPosition(j));
+                        row -= task.RetNumOfDecision(task.JPosition(j));
                     }
                     // Moves past this stage's block: its decision rows plus the three fi, x and
                     // blank rows.
-                    indexA += 3 + task.RetNumOfDecision(task.JPosition(j));
+                    row += 3 + task.RetNumOfDecision(task.JPosition(j));
                 }
                 // The optimum block starts at the same row for every level, so its start is saved
                 // and restored on each iteration.
-                stepAmax = indexA;
-                // k is reused here as the level index, because the decision loop that used it is
-                // already finished.
-                for (k = 0; k <= length; k++)
+                optimumRow = row;
+                for (i = 0; i <= length; i++)
                 {
-                    indexA = stepAmax;
-                    fiOpt[k] = fi[k, task.fiOptimalPosition(k)];
-                    if (k == 0)
+                    row = optimumRow;
+                    fiOpt[i] = fi[i, task.fiOptimalPosition(i)];
+                    if (i == 0)
                     {
-                        table[indexA][0] = "fi";
-                        table[indexA + 1][0] = "";
+                        table[row][0] = "fi";
+                        table[row + 1][0] = "";
                     }
-                    table[indexA][k + 1] = fiOpt[k].ToString();
-                    table[indexA + 1][k + 1] = "";
-                    indexA += 2;
+                    table[row][i + 1] = fiOpt[i].ToString();
+                    table[row + 1][i + 1] = "";
+                    row += 2;
                     for (index = 0; index <= height - 1; index++)
                     {
                         if (index == 0)
                         {
-                            // funcMax and col serve as the column and row of the first decision in
-                            // x. Their names don't match this use.
-                            funcMax = task.xFirstPosition(k, index, out col);
-                            xOpt[k, index] = x[col, funcMax];
-                            pOpt[k, index] = k;
+                            posY = task.xFirstPosition(i, index, out posX);
+                            xOpt[i, index] = x[posX, posY];
+                            pOpt[i, index] = i;
                         }
                         else
                         {
-                            pOpt[k, index] = task.Transform(index - 1, xOpt[k, index - 1], pOpt[k, index - 1], k, out col);
-                            xOpt[k, index] = x[pOpt[k, index], col];
+                            pOpt[i, index] = task.Transform(index - 1, xOpt[i, index - 1], pOpt[i, index - 1], i, out posY);
+                            xOpt[i, index] = x[pOpt[i, index], posY];
                         }
                         if (index == height - 1)
                         {
-                            pOpt[k, index + 1] = task.Transform(index, xOpt[k, index], pOpt[k, index], k, out col);
+                            pOpt[i, index + 1] = task.Transform(index, xOpt[i, index], pOpt[i, index], i, out posY);
                         }
-                        if (k == 0)
+                        if (i == 0)
                         {
-                            table[indexA][0] = "x" + (index + 1);
-                            table[indexA + height + 1][0] = "p" + (index + 1);
+                            table[row][0] = "x" + (index + 1);
+                            table[row + height + 1][0] = "p" + (index + 1);
                         }
-                        table[indexA][k + 1] = xOpt[k, index].ToString();
-                        table[indexA + height + 1][k + 1] = pOpt[k, index].ToString();
-                        indexA++;
+                        table[row][i + 1] = xOpt[i, index].ToString();
+                        table[row + height + 1][i + 1] = pOpt[i, index].ToString();
+                        row++;
                     }
-                    if (k == 0)
+                    if (i == 0)
                     {
-                        table[indexA][0] = "";
+                        table[row][0] = "";
                     }
-                    table[indexA][k + 1] = "";
+                    table[row][i + 1] = "";
                 }
             }
             task.CloseTask();
