@@ -92,15 +92,13 @@ namespace Solver
 
         public override double Limitation(int j, int x, int p, double[] prev)
         {
-            double fResult;
             double fi = prev[0];
             // A limitation formula evaluating to 0 marks the decision as infeasible.
             if (this.retFunctionValue(limFormula, "JS", j, this.decision[x], 0, p, 0) == 0)
             {
                 return this.MaxMin();
             }
-            fResult = this.retFunctionValue(funFormula, "JS", j, this.decision[x], 0, p, fi);
-            return fResult;
+            return this.retFunctionValue(funFormula, "JS", j, this.decision[x], 0, p, fi);
         }
 
         public override int JPosition(int j)
@@ -193,7 +191,7 @@ namespace Solver
             string numEvaluateVar = "";
             string numVariable = "";
             bool squareBracket = false;
-            int numVariable1 = 0;
+            int number = 0;
             string numTag = "";
             List<int> numEvaluate = new List<int>();
 
@@ -208,10 +206,10 @@ namespace Solver
                     {
                         if (numVariable.Length > 0)
                         {
-                            double x_1;
-                            if ((x_1 = this.retVariableValue(numVariable, j, x, i, null, p, f)) != double.MinValue)
+                            double value;
+                            if ((value = this.retVariableValue(numVariable, j, x, i, null, p, f)) != double.MinValue)
                             {
-                                numEvaluateVar = numEvaluateVar + x_1.ToString(CultureInfo.InvariantCulture);
+                                numEvaluateVar = numEvaluateVar + value.ToString(CultureInfo.InvariantCulture);
                             }
                             numVariable = "";
                         }
@@ -233,9 +231,9 @@ namespace Solver
                         // comma; numbers are taken as is, names resolved to their value.
                         if (numVariable.Length > 0 && numFormula[a] != '+' && numFormula[a] != '-' && numFormula[a] != '*' && numFormula[a] != '/' && numFormula[a] != '^' && numFormula[a] != ' ')
                         {
-                            if (int.TryParse(numVariable, out numVariable1))
+                            if (int.TryParse(numVariable, out number))
                             {
-                                numEvaluate.Add(numVariable1);
+                                numEvaluate.Add(number);
                             }
                             else
                             {
@@ -265,16 +263,15 @@ namespace Solver
                     if (numFormula[a] == ']')
                     {
                         squareBracket = false;
-                        int[] numEvaluate1 = new int[numEvaluate.Count];
-                        int x_2;
-                        for (x_2 = 0; x_2 <= numEvaluate.Count - 1; x_2++)
+                        int[] indices = new int[numEvaluate.Count];
+                        for (int k = 0; k <= numEvaluate.Count - 1; k++)
                         {
-                            numEvaluate1[x_2] = numEvaluate[x_2];
+                            indices[k] = numEvaluate[k];
                         }
-                        double x_3;
-                        if ((x_3 = this.retVariableValue(numTag, j, x, i, numEvaluate1, p, f)) != double.MinValue)
+                        double value;
+                        if ((value = this.retVariableValue(numTag, j, x, i, indices, p, f)) != double.MinValue)
                         {
-                            numEvaluateVar = numEvaluateVar + x_3.ToString(CultureInfo.InvariantCulture);
+                            numEvaluateVar = numEvaluateVar + value.ToString(CultureInfo.InvariantCulture);
                         }
                         numEvaluate.Clear();
                         numVariable = "";
@@ -285,12 +282,12 @@ namespace Solver
                     // max and min are left as function names for the evaluator.
                     if (numVariable != "max" && numVariable != "min")
                     {
-                        double x_4;
+                        double value;
                         // An unknown name yields double.MinValue and is dropped together with the
                         // character after it.
-                        if ((x_4 = this.retVariableValue(numVariable, j, x, i, null, p, f)) != double.MinValue)
+                        if ((value = this.retVariableValue(numVariable, j, x, i, null, p, f)) != double.MinValue)
                         {
-                            numEvaluateVar = numEvaluateVar + x_4.ToString(CultureInfo.InvariantCulture);
+                            numEvaluateVar = numEvaluateVar + value.ToString(CultureInfo.InvariantCulture);
                             numEvaluateVar = numEvaluateVar + numFormula[a];
                         }
                     }
@@ -366,14 +363,13 @@ namespace Solver
                 }
             }
 
-            int co;
-            for (co = 0; co <= this.arrayValue.Count - 1; co++)
+            for (int k = 0; k <= this.arrayValue.Count - 1; k++)
             {
-                if ((string)this.arrayVariable[co] == variable)
+                if ((string)this.arrayVariable[k] == variable)
                 {
                     // Goes through ToString and Parse so int and double values alike come back as
                     // double.
-                    return double.Parse(this.arrayValue[co].ToString());
+                    return double.Parse(this.arrayValue[k].ToString());
                 }
             }
             // double.MinValue signals an unknown name to the caller.
