@@ -37,9 +37,7 @@ namespace Solver
 
         public override string ToString()
         {
-            string[] parts = new string[] { "Soucastka ve stupni: ", (this.numOfPart + 1).ToString(), " | c: ", this.probOfReliability.ToString(), "  a: ", null };
-            int num = this.price;
-            parts[5] = num.ToString();
+            string[] parts = new string[] { "Soucastka ve stupni: ", (this.numOfPart + 1).ToString(), " | c: ", this.probOfReliability.ToString(), "  a: ", this.price.ToString() };
             return string.Concat(parts);
         }
     }

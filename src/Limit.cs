@@ -32,12 +32,12 @@ namespace Solver
         public override string ToString()
         {
             // Row number shown one-based, then each limit separated by a space.
-            string str1 = string.Concat((this.UseNum + 1).ToString(), " |");
+            string text = string.Concat((this.UseNum + 1).ToString(), " |");
             for (int i = 0; i < this.Use.Length; i++)
             {
-                str1 = string.Concat(str1, " ", this.Use[i].ToString());
+                text = string.Concat(text, " ", this.Use[i].ToString());
             }
-            return str1;
+            return text;
         }
     }
 }

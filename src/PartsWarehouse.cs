@@ -117,8 +117,7 @@ namespace Solver
 
         private double Poisson(int numOfEvents, double expNumValue, bool cumulative)
         {
-            double result = this.wapp.WorksheetFunction.Poisson(numOfEvents, expNumValue, cumulative);
-            return result;
+            return this.wapp.WorksheetFunction.Poisson(numOfEvents, expNumValue, cumulative);
         }
 
         private int RetWeight(int j, int x, int i)

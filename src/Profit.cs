@@ -33,13 +33,12 @@ namespace Solver
         public override string ToString()
         {
             // Row number is printed one-based, followed by the profits separated by spaces.
-            string str1 = string.Concat((this.UseNum + 1).ToString(), " |");
+            string text = string.Concat((this.UseNum + 1).ToString(), " |");
             for (int i = 0; i < this.prof.Length; i++)
             {
-                string abc = this.prof[i].ToString();
-                str1 = string.Concat(str1, " ",abc );
+                text = string.Concat(text, " ", this.prof[i].ToString());
             }
-            return str1;
+            return text;
         }
     }
 }

@@ -29,16 +29,13 @@ namespace Solver
 
         public override string ToString()
         {
-            string str;
-            int i;
             // The team number is shown one-based, so UseNum 0 prints as "Tym: 1 |".
-            string str1 = string.Concat("Tym: ", (this.UseNum + 1).ToString(), " |");
-            for (i = 0; i < base.Use.Length; i++)
+            string text = string.Concat("Tym: ", (this.UseNum + 1).ToString(), " |");
+            for (int i = 0; i < base.Use.Length; i++)
             {
-                str = this.Use[i].ToString();
-                str1 = string.Concat(str1, " ", str);
+                text = string.Concat(text, " ", this.Use[i].ToString());
             }
-            return str1;
+            return text;
         }
     }
 }

@@ -49,12 +49,7 @@ namespace Solver
         public override string ToString()
         {
             // Labels c, a and n match penalty, size and demand.
-            string[] parts = new string[] { "Díl: ", (this.numOfPart + 1).ToString(), " | c: ", this.penalty.ToString(), "  a: ", null, null, null };
-            int num = this.size;
-            parts[5] = num.ToString();
-            parts[6] = "  n: ";
-            num = this.demand;
-            parts[7] = num.ToString();
+            string[] parts = new string[] { "Díl: ", (this.numOfPart + 1).ToString(), " | c: ", this.penalty.ToString(), "  a: ", this.size.ToString(), "  n: ", this.demand.ToString() };
             return string.Concat(parts);
         }
     }
