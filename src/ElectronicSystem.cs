@@ -69,7 +69,7 @@ namespace Solver
                 return xPriceProd * 1;
             }
             return xPriceProd * prev[0];
-            }
+        }
 
         public override int JPosition(int j)
         {
